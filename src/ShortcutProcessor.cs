@@ -64,10 +64,10 @@ public class ShortcutProcessor : ShortcutHelper
         ISingleEntry entry;
         entry = wl.GetCurrentEntry() as ISingleEntry;
 
-        short usbomode;
-        double usborxfreq;
-        double usbotxfreq;
-        short usbosplit;
+        short mode;
+        double rxFreq;
+        double txFreq;
+        short split;
         string newmsg;
 
         switch (which)
@@ -93,15 +93,15 @@ public class ShortcutProcessor : ShortcutHelper
                     break;
                 }
 
-                usbomode = 0;
-                usborxfreq = 0;
-                usbotxfreq = 0;
-                usbosplit = 0;
+                mode = 0;
+                rxFreq = 0;
+                txFreq = 0;
+                split = 0;
 
-                entry.GetLogFrequency(ref usbomode, ref usborxfreq, ref usbotxfreq, ref usbosplit);
+                entry.GetLogFrequency(ref mode, ref rxFreq, ref txFreq, ref split);
                 // Keeps the entry's current mode and receive frequency, and applies only the saved
                 // transmit frequency and split flag.
-                entry.SetLogFrequencyEx(usbomode, usborxfreq, m_txFreq, m_split);
+                entry.SetLogFrequencyEx(mode, rxFreq, m_txFreq, m_split);
 
                 int m_delay;
                 m_delay = 100;  // millisecond delay to allow radio to change frequency
