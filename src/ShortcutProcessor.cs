@@ -61,8 +61,7 @@ public class ShortcutProcessor : ShortcutHelper
             throw new IndexOutOfRangeException();
         }
 
-        ISingleEntry entry;
-        entry = wl.GetCurrentEntry() as ISingleEntry;
+        ISingleEntry entry = wl.GetCurrentEntry() as ISingleEntry;
 
         short mode;
         double rxFreq;
@@ -103,15 +102,13 @@ public class ShortcutProcessor : ShortcutHelper
                 // transmit frequency and split flag.
                 entry.SetLogFrequencyEx(mode, rxFreq, m_txFreq, m_split);
 
-                int m_delay;
-                m_delay = 100;  // millisecond delay to allow radio to change frequency
+                int delay = 100;  // millisecond delay to allow radio to change frequency
 
-                DateTime m_end;
-                m_end = DateTime.Now.AddMilliseconds(m_delay);
+                DateTime end = DateTime.Now.AddMilliseconds(delay);
 
                 // Busy-waits while pumping UI messages so the form stays responsive during the 100
                 // ms.
-                while (DateTime.Now < m_end)
+                while (DateTime.Now < end)
                 {
                     Application.DoEvents();
                 }
