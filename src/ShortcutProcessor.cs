@@ -67,7 +67,6 @@ public class ShortcutProcessor : ShortcutHelper
         double rxFreq;
         double txFreq;
         short split;
-        string newmsg;
 
         switch (which)
         {
@@ -114,8 +113,7 @@ public class ShortcutProcessor : ShortcutHelper
                 }
 
                 // For example, which = 3 gives "Message03", matching the two-digit slot names.
-                newmsg = String.Format("Message{0:00}", which);
-                wl.InvokeKeyboardCommand(newmsg);
+                wl.InvokeKeyboardCommand(String.Format("Message{0:00}", which));
 
                 break;
         }
